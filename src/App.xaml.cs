@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace LinguaFries;
+
+public partial class App : Application
+{
+}
