@@ -26,10 +26,13 @@ namespace LinguaFries.Views
             {
                 UpdateVisual(IsOn, animate: false);
                 // Theme switches re-read the resource colours without animating; the handler is
-                // added on every Loaded and never removed.
-                Services.ThemeService.ThemeChanged += () => Dispatcher.BeginInvoke(() => UpdateVisual(IsOn, animate: false));
+                // added on Loaded and removed on Unloaded, so a closed window's toggle is let go.
+                Services.ThemeService.ThemeChanged += OnThemeChanged;
             };
+            Unloaded += (_, _) => Services.ThemeService.ThemeChanged -= OnThemeChanged;
         }
+
+        private void OnThemeChanged() => Dispatcher.BeginInvoke(() => UpdateVisual(IsOn, animate: false));
 
         private void OnClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
