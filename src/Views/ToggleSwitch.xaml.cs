@@ -79,7 +79,7 @@ namespace LinguaFries.Views
                 // start point, since the track may hold a frozen or theme brush that cannot be
                 // animated.
                 Track.Background = new SolidColorBrush(isOn ? offColor : accentColor);
-                ((SolidColorBrush)Track.Background).BeginAnimation(SolidColorBrush.ColorProperty, colorAnim);
+                Track.Background.BeginAnimation(SolidColorBrush.ColorProperty, colorAnim);
             }
             else
             {
